@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+internal sealed class WordSplitter
+{
+    public static IEnumerable<string> Split(string s, bool lettersOnly)
+    {
+        StringBuilder d = new StringBuilder();
+        int i;
+        int length;
+
+        // The appended space ends the last word, so it is yielded without any code after the loop.
+        s = s.Trim() + " ";
+        length = s.Length;
+        if (lettersOnly)
+        {
+            for (i = 0; i < length; i++)
+            {
+                if (char.IsLetter(s[i]))
+                {
+                    d.Append(s[i]);
+                    continue;
+                }
+
+                // Consecutive separators yield empty strings, and these are not filtered out.
+                yield return d.ToString();
+                d = new StringBuilder();
+            }
+        }
+        else
+        {
+            for (i = 0; i < length; i++)
+            {
+                if (s[i] != ' ')
+                {
+                    d.Append(s[i]);
+                    continue;
+                }
+
+                yield return d.ToString();
+                d = new StringBuilder();
+            }
+        }
+    }
+}

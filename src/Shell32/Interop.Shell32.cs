@@ -10,7 +10,7 @@ namespace Shell32
     /// listed interfaces, so the DispId values must match the shell's type library or late-bound
     /// calls reach the wrong member.
     /// </summary>
-    [ComImport, Guid("62112AA1-EBE4-11CF-A5FB-0020AFE7292D"), TypeLibType((short) 2), ComSourceInterfaces("Shell32.DShellFolderViewEvents"), ClassInterface((short) 0)]
+    [ComImport, Guid("62112AA1-EBE4-11CF-A5FB-0020AFE7292D"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("Shell32.DShellFolderViewEvents"), ClassInterface(ClassInterfaceType.None)]
     internal class ShellFolderViewClass : IShellFolderViewDual3, ShellFolderView
     {
         /// <summary>
@@ -38,7 +38,7 @@ namespace Shell32
         public virtual extern void FilterView([In, MarshalAs(UnmanagedType.BStr)] string bstrFilterText);
     }
 
-    [ComImport, TypeLibType((short) 0x12), Guid("9BA05971-F6A8-11CF-A442-00A0C90A8F39"), ComSourceInterfaces("Shell32.DShellFolderViewEvents"), ClassInterface((short) 0)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FCanCreate), Guid("9BA05971-F6A8-11CF-A442-00A0C90A8F39"), ComSourceInterfaces("Shell32.DShellFolderViewEvents"), ClassInterface(ClassInterfaceType.None)]
     internal class ShellFolderViewOCClass : IFolderViewOC, ShellFolderViewOC
     {
         /// <summary>
@@ -52,7 +52,7 @@ namespace Shell32
     /// <summary>
     /// This coclass lists no ComSourceInterfaces, so shortcut objects raise no events through it.
     /// </summary>
-    [ComImport, Guid("11219420-1768-11D1-95BE-00609797EA4F"), ClassInterface((short) 0)]
+    [ComImport, Guid("11219420-1768-11D1-95BE-00609797EA4F"), ClassInterface(ClassInterfaceType.None)]
     internal class ShellLinkObjectClass : IShellLinkDual2, ShellLinkObject
     {
         [DispId(0x6002000c), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

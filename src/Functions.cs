@@ -13,10 +13,10 @@ internal sealed class RandomIndexGenerator {
   public static List< int > ShuffledRange(int numOfElements){
     List<int> shuffled = new List<int>();
     Random rndseed = new Random();
-    for (int idx = 0; (idx < numOfElements); idx++) {
+    for (int idx = 0; idx < numOfElements; idx++) {
        // Inserting idx at a random position from 0 to idx builds a permutation of 0..n-1. At
        // idx 0, Next(1) returns 0. A count of zero or less gives an empty list.
-       shuffled.Insert(new Random((rndseed.Next() - idx)).Next(idx + 1), idx);
+       shuffled.Insert(new Random(rndseed.Next() - idx).Next(idx + 1), idx);
     }
     return shuffled;
   }

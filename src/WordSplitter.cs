@@ -6,7 +6,7 @@ internal sealed class WordSplitter
 {
     public static IEnumerable<string> Split(string s, bool lettersOnly)
     {
-        StringBuilder d = new StringBuilder();
+        StringBuilder word = new StringBuilder();
         int i;
         int length;
 
@@ -19,13 +19,13 @@ internal sealed class WordSplitter
             {
                 if (char.IsLetter(s[i]))
                 {
-                    d.Append(s[i]);
+                    word.Append(s[i]);
                     continue;
                 }
 
                 // Consecutive separators yield empty strings, and these are not filtered out.
-                yield return d.ToString();
-                d = new StringBuilder();
+                yield return word.ToString();
+                word = new StringBuilder();
             }
         }
         else
@@ -34,12 +34,12 @@ internal sealed class WordSplitter
             {
                 if (s[i] != ' ')
                 {
-                    d.Append(s[i]);
+                    word.Append(s[i]);
                     continue;
                 }
 
-                yield return d.ToString();
-                d = new StringBuilder();
+                yield return word.ToString();
+                word = new StringBuilder();
             }
         }
     }

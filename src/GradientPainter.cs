@@ -25,13 +25,13 @@ internal sealed class GradientPainter {
         System.Drawing.Rectangle fillRect = new System.Drawing.Rectangle(x, y, width, height);
         // The angle is measured clockwise from the x-axis in degrees, so 0 runs left to right and
         // 90 runs top to bottom.
-        System.Drawing.Drawing2D.LinearGradientBrush textbrush = new System.Drawing.Drawing2D.LinearGradientBrush(fillRect, startColor, endColor, backAngle);
+        System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(fillRect, startColor, endColor, backAngle);
 
         // paint and dispose brush
-        g.FillRectangle(textbrush, fillRect);
+        g.FillRectangle(brush, fillRect);
         // Disposal is not in a finally block, so if FillRectangle throws, the brush is left for
         // the finalizer.
-        textbrush.Dispose();
+        brush.Dispose();
     }
 
     // ''' <summary>
@@ -46,11 +46,11 @@ internal sealed class GradientPainter {
         // The rectangle starts at the origin because the paint Graphics uses the control's client
         // coordinates. A zero width or height makes the LinearGradientBrush constructor throw.
         System.Drawing.Rectangle fillRect = new System.Drawing.Rectangle(0, 0, ctrl.Width, ctrl.Height);
-        System.Drawing.Drawing2D.LinearGradientBrush textbrush = new System.Drawing.Drawing2D.LinearGradientBrush(fillRect, startColor, endColor, backAngle);
+        System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(fillRect, startColor, endColor, backAngle);
 
         // paint and dispose brush
-        g.FillRectangle(textbrush, fillRect);
-        textbrush.Dispose();
+        g.FillRectangle(brush, fillRect);
+        brush.Dispose();
     }
 
     // ''' <summary>
@@ -65,11 +65,11 @@ internal sealed class GradientPainter {
         // The size comes from the tool strip item, so a collapsed item with zero width or height
         // makes the brush constructor throw.
         System.Drawing.Rectangle fillRect = new System.Drawing.Rectangle(0, 0, ctrl.Width, ctrl.Height);
-        System.Drawing.Drawing2D.LinearGradientBrush textbrush = new System.Drawing.Drawing2D.LinearGradientBrush(fillRect, startColor, endColor, backAngle);
+        System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(fillRect, startColor, endColor, backAngle);
 
         // paint and dispose brush
-        g.FillRectangle(textbrush, fillRect);
-        textbrush.Dispose();
+        g.FillRectangle(brush, fillRect);
+        brush.Dispose();
     }
 
 }
